@@ -1,0 +1,7 @@
+namespace Proxy.Entity.Gateway
+{
+    public class LoginGatewayCollection : ProxyCollectionBase<LoginGateway>
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace Proxy.Entity.Gateway
+{
+    public class SettingItemCollection : ProxyCollectionBase<SettingItem>
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace Proxy.Entity.Security {
+    public class HostSecurityAceCollection : ProxyCollectionBase<HostSecurityAce>
+    {
+    }
+}

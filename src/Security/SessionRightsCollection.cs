@@ -1,0 +1,4 @@
+namespace Proxy.Entity.Security{
+    public class SessionRightsCollection : ProxyCollectionBase<SessionRights>{
+    }
+}

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+namespace Proxy.Entity.Web
+{
+	public class DomainInfoCollection : List<DomainInfo>
+	{
+	}
+}

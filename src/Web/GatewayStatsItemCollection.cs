@@ -1,0 +1,9 @@
+namespace Proxy.Entity.Web
+{
+    /// <summary>
+    /// GatewayStatsItemCollection
+    /// </summary>
+    public class GatewayStatsItemCollection : ProxyCollectionBase<GatewayStatsItem>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Proxy.Entity.Web
+{
+    /// <summary>
+    /// GroupPermissionCollection
+    /// </summary>
+    public class GroupPermissionCollection : ProxyCollectionBase<GroupPermissionText>
+    {        
+        
+    }
+}

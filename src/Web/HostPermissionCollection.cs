@@ -1,0 +1,10 @@
+namespace Proxy.Entity.Web
+{
+    /// <summary>
+    /// HostPermissionCollection
+    /// </summary>
+    public class HostPermissionCollection : ProxyCollectionBase<HostPermissionText>
+    {        
+        
+    }
+}

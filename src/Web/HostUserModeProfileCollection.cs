@@ -1,0 +1,7 @@
+namespace Proxy.Entity.Web
+{
+    public class HostUserModeProfileCollection : ProxyCollectionBase<HostUserModeProfile>
+    {
+
+    }
+}

@@ -1,0 +1,11 @@
+using Proxy.Common.Enums;
+
+namespace Proxy.Entity.Web
+{
+    public class ProxyAccountCollection : ProxyCollectionBase<ProxyAccount>
+    {
+
+
+    }
+
+}

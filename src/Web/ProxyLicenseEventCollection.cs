@@ -1,0 +1,10 @@
+namespace Proxy.Entity.Web
+{
+    /// <summary>
+    /// Class ProxyLicenseEventCollection.
+    /// </summary>
+    public class ProxyLicenseEventCollection : ProxyCollectionBase<ProxyLicenseEvent>
+    {
+
+    }
+}

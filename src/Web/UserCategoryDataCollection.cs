@@ -1,0 +1,10 @@
+using Proxy.Common.Enums;
+
+namespace Proxy.Entity.Web
+{
+    public class UserCategoryDataCollection : ProxyCollectionBase<UserCategoryData>
+    {
+
+    }
+
+}

@@ -1,0 +1,11 @@
+using Proxy.Common.Enums;
+using Proxy.Common.Utils;
+
+namespace Proxy.Entity.Web
+{
+    public class UserSessionCollection : ProxyCollectionBase<UserSession>
+    {
+
+    }
+
+}
