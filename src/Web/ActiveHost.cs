@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Proxy.Common.Enums;
-using Proxy.Common.Resources.LocalizeManager;
+using static Proxy.Common.Resources.LocalizeManager;
 using Proxy.Common.Utils;
 
 namespace Proxy.Entity.Web

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Proxy.Common.Enums;
 using Proxy.Common.Utils;
-using Proxy.Common.Resources.LocalizeManager;
+using static Proxy.Common.Resources.LocalizeManager;
 
 namespace Proxy.Entity.Web
 {

@@ -1,4 +1,4 @@
-using Proxy.Common.Resources.LocalizeManager;
+using static Proxy.Common.Resources.LocalizeManager;
 using System.Runtime;
 using Proxy.Common.Enums;
 

@@ -1,4 +1,3 @@
-using Proxy.Common;
 using Proxy.Common.Enums;
 using Proxy.Common.Utils;
 

@@ -1,5 +1,5 @@
 using Proxy.Common.Enums;
-using Proxy.Common.Resources.LocalizeManager;
+using static Proxy.Common.Resources.LocalizeManager;
 using Proxy.Common.Utils;
 using Proxy.Entity.Common;
 using System;

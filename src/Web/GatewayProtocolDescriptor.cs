@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Proxy.Common;
 using Proxy.Common.Enums;
 using Proxy.Common.Utils;
-using Proxy.Common.Resources.LocalizeManager;
+using static Proxy.Common.Resources.LocalizeManager;
 
 namespace Proxy.Entity.Web
 {

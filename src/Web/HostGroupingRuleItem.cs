@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
-using Proxy.Common;
 using Proxy.Common.Enums;
 using Proxy.Common.Utils;
-using Proxy.Entity.App;
-using Proxy.Common.Resources.LocalizeManager;
+using static Proxy.Common.Resources.LocalizeManager;
 
 namespace Proxy.Entity.Web
 {

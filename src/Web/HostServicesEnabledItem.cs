@@ -1,5 +1,5 @@
 using Proxy.Common.Enums;
-using Proxy.Common.Resources.LocalizeManager;
+using static Proxy.Common.Resources.LocalizeManager;
 
 namespace Proxy.Entity.Web
 {

@@ -1,17 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using Proxy.WebLogin;
 using Proxy.Common.Resources;
 using Proxy.Common.Utils;
-using Proxy.NET.IWAM.IWebProperties.ProxyHostAccess;
 using Proxy.Entity.Common;
 using Proxy.Common.Enums;
 using Proxy.Entity.Gateway;
 using Proxy.Entity.Security;
-using Proxy.Common.Resource.ProxyConstants;
-using Proxy.Entity.User;
-using Proxy.Entity.Connection;
 
 namespace Proxy.Entity.Web
 {

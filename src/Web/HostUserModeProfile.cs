@@ -1,4 +1,4 @@
-using Proxy.Common.Resources.LocalizeManager;
+using static Proxy.Common.Resources.LocalizeManager;
 using Proxy.Common.Enums;
 using System;
 using Proxy.Common.Utils;

@@ -1,7 +1,7 @@
 using System;
 using System.Security.AccessControl;
 using Proxy.Common.Enums;
-using Proxy.Common.Resources.LocalizeManager;
+using static Proxy.Common.Resources.LocalizeManager;
 using Proxy.Entity.Security;
 
 namespace Proxy.Entity.Web

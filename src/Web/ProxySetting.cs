@@ -4,7 +4,6 @@ using System.Security;
 using System.Linq;
 using Proxy.Common.Enums;
 using Proxy.Entity.Gateway;
-using Proxy.Security;
 using Proxy.Common.Resources;
 using Proxy.Log;
 using Proxy.Console;

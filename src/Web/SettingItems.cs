@@ -6,11 +6,9 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json.Linq;
-using Proxy.Common;
 using Proxy.Common.Enums;
 using Proxy.Common.Resources;
 using Proxy.Common.Utils;
-using Proxy.Common.Collections.Grids;
 
 
 namespace Proxy.Entity.Web

@@ -20,12 +20,12 @@ namespace Proxy.Entity.Web
         /// <summary>
         /// Type of the parameter
         /// </summary>
-        public Common.Enums.TriggerParamType ParamType;
+        public Proxy.Common.Enums.TriggerParamType ParamType;
 
         /// <summary>
         /// Parameter data type
         /// </summary>
-        public Common.Enums.AlertParamDataType ParamDataType;
+        public Proxy.Common.Enums.AlertParamDataType ParamDataType;
 
         /// <summary>
         /// Value of the parameter given from transaction log

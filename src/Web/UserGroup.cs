@@ -1,6 +1,5 @@
 using System;
 using Proxy.Common.Enums;
-using Proxy.Common.Extensions;
 using Proxy.Common.Utils;
 
 namespace Proxy.Entity.Web

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
-using Proxy.Common.Extensions;
 using Proxy.Common.Utils;
 using Proxy.Common.Enums;
 

@@ -1,7 +1,6 @@
 using System;
 using Proxy.Common.Enums;
 using Proxy.Common.Utils;
-using Proxy.Common.Extensions;
 
 namespace Proxy.Entity.Web
 {

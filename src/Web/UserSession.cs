@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Proxy.Common.Extensions;
 using Proxy.Common.Utils;
 using Proxy.Common.Enums;
 
@@ -255,31 +254,7 @@ namespace Proxy.Entity.Web
         {
             get
             {
-                switch (Transience)
-                {
-                    case -4:
-                        return "Host for Transient VDI Recordings";
-                    case -2:
-                        return "Host on Demand Recordings";
-                    case -1:
-                        return "Host for Terminal Service Recordings";
-                    case 0:
-                        return "Installed Host";
-                    case 1:
-                        return "Host for RDS";
-                    case 2:
-                        return "Session Host on Demand";
-                    case 4:
-                        return "Host for Transient VDI";
-                    case 5:
-                        return "Pinned Host on Demand";
-                    default:
-                        if (Transience < 0)
-                        {
-                            return "Transient Host Recordings";
-                        }
-                        return "Host";
-                }
+                return ProxyUtils.GetTransienceDescriptionString(Transience);
             }
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Proxy.Common.Enums;
 using Proxy.Common.Utils;
-using Proxy.Common.Extensions;
 
 namespace Proxy.Entity.Web
 {
