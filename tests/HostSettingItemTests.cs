@@ -82,6 +82,7 @@ namespace Proxy.Entity.Tests
             var encryption = new EncryptionSettingItem("UseEncryption", HostSettingGroup.Network, true, "A4A2R2  ", "R2A4", "en-US");
 
             Assert.Equal("Yes", encryption.DisplayValue);
+            Assert.Equal(HostSettingGroup.Network, encryption.Group);
             Assert.Equal(new[] { "A4", "A2", "R2", "  " }, encryption.SupportedCiphersList);
             Assert.Equal(
                 new[] { "EN:----- Enabled -----", "R2:RC4 128-bit", "A4:AES 256-bit", "DS:----- Disabled -----", "A2:AES 128-bit", "  :None" },

@@ -10,6 +10,8 @@ namespace Proxy.Entity.Web
     {
         public EncryptionSettingItem(string name, HostSettingGroup group, bool value, string sC, string pC, string locale)
         {
+            Name = name;
+            Group = group;
             Value = value;
             SupportedCiphers = sC;
             PreferredCiphers = pC;
