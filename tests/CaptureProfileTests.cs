@@ -32,7 +32,7 @@ namespace Proxy.Entity.Tests
                 ProfileId = "0", ImageType = ImageType.Hextile, ImageQuality = 100,
                 CaptureFrequency = 1, FgPollingFrequency = 2, BgPollingFrequency = 3, BandwidthLimit = 200
             };
-            Assert.Equal("Custom: Hextile, quality 24 bpp, capture every 1 ms, foreground polling 2 ms, background polling 3 ms, bandwidth Unlimited",
+            Assert.Equal("Custom: Hextile, quality 24 bpp, capture frequency 1, foreground polling 2, background polling 3, bandwidth Unlimited",
                 hextile.DescriptionDisplay);
 
             var jpeg = new HostUserModeProfile
@@ -40,7 +40,7 @@ namespace Proxy.Entity.Tests
                 ProfileId = "0", ImageType = ImageType.IMAGE_JPEG, ImageQuality = 60,
                 CaptureFrequency = 4, FpPollingFrequency = 5, BgPollingFrequency = 6, BandwidthLimit = 102400
             };
-            Assert.Equal("Custom: JPEG, quality 60%, capture every 4 ms, foreground polling 5 ms, background polling 6 ms, bandwidth 100 KB/sec",
+            Assert.Equal("Custom: JPEG, quality 60%, capture frequency 4, foreground polling 5, background polling 6, bandwidth 100 KB/sec",
                 jpeg.DescriptionDisplay);
 
             jpeg.ProfileId = "3";
