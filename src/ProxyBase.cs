@@ -10,8 +10,10 @@ namespace Proxy.Entity
     /// <summary>
     /// Represents a base class for all domain classes.
     /// </summary>
+    [Serializable]
     public abstract class ProxyBase : IDisposable
     {
+        [NonSerialized]
         private Component component = new Component();
         private bool disposed;
 
@@ -48,7 +50,7 @@ namespace Proxy.Entity
                 if (disposing)
                 {
                     // Dispose managed resources.
-                    component.Dispose();
+                    component?.Dispose();
                 }
 
                 // Note disposing has been done.

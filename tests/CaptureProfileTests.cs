@@ -34,11 +34,13 @@ namespace Proxy.Entity.Tests
             };
             Assert.Equal("Custom: Hextile, quality 24 bpp, capture frequency 1, foreground polling 2, background polling 3, bandwidth Unlimited",
                 hextile.DescriptionDisplay);
+            hextile.BandwidthLimit = 50;
+            Assert.EndsWith("bandwidth 50 KB/sec", hextile.DescriptionDisplay);
 
             var jpeg = new HostUserModeProfile
             {
                 ProfileId = "0", ImageType = ImageType.IMAGE_JPEG, ImageQuality = 60,
-                CaptureFrequency = 4, FpPollingFrequency = 5, BgPollingFrequency = 6, BandwidthLimit = 102400
+                CaptureFrequency = 4, FpPollingFrequency = 5, BgPollingFrequency = 6, BandwidthLimit = 100
             };
             Assert.Equal("Custom: JPEG, quality 60%, capture frequency 4, foreground polling 5, background polling 6, bandwidth 100 KB/sec",
                 jpeg.DescriptionDisplay);

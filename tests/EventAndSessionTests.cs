@@ -130,7 +130,7 @@ namespace Proxy.Entity.Tests
             Assert.Equal("Pool", session.RecordingGroup);
             Assert.Equal("connection-icon-hod", session.ConnIconImage);
 
-            session.StationName = "";
+            session.StationName = null;
             Assert.Equal("{01234567-89ab-cdef-0123-456789abcdef} @ 2026-01-02 22:30", session.DisplayName);
             Assert.Equal("connection-icon-vdi", new UserSession { Transience = -4 }.ConnIconImage);
             Assert.Equal("connection-icon-ts", new UserSession { Transience = -1 }.ConnIconImage);

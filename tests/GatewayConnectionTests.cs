@@ -63,6 +63,9 @@ namespace Proxy.Entity.Tests
             Assert.Equal("Shared secret password", items["Security model"]);
             Assert.Equal("0x10", items["Certificate error"]);
             Assert.Equal("Accept this certificate", items["Certificate action"]);
+
+            config.GatewaySharedSecret = "short";
+            Assert.Equal("********", config.PropertyItems.Single(p => p.ItemName == "Shared secret").ItemValue);
         }
 
         [Fact]

@@ -47,7 +47,7 @@ namespace Proxy.Entity.Tests
                 Assert.EndsWith("PM", us);
                 Assert.Equal("14:07", Schedule("", "", "1", "14", "7", "de-DE").TimeDisplay);
                 Assert.Equal("14:07", Schedule("", "", "1", "14,20", "07,30").TimeOfDay);
-                Assert.Equal("00:00:", Schedule("", "", "1", " ", "").TimeDisplay);
+                Assert.Equal("00:00", Schedule("", "", "1", " ", "").TimeDisplay);
             }
             finally
             {

@@ -26,6 +26,7 @@ namespace Proxy.Entity.Tests
         [InlineData(GroupType.AllHosts | GroupType.Sticky, "Managed")]
         [InlineData(GroupType.SystemInfo, "System Info")]
         [InlineData(GroupType.TsInstalledHostRecordingsUnmanaged, "Diagnostic")]
+        [InlineData(GroupType.TsInstalledHostRecordingsUnmanaged | GroupType.Sticky, "Recordings of Host for RDS")]
         [InlineData(GroupType.Transient, "Transient Hosts")]
         [InlineData(GroupType.TerminalServices, "Remote Desktop Services (RDS)")]
         [InlineData(GroupType.Unmanaged, "Unmanaged")]

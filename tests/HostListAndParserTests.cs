@@ -38,6 +38,7 @@ namespace Proxy.Entity.Tests
             Assert.Equal(0, new ProxyHost { ProtocolValue = "SSL|abc" }.Port);
             Assert.Equal("SSL", new ProxyHost { ProtocolValue = "SSL|abc" }.Protocol);
             Assert.Equal(0, new ProxyHost { ProtocolValue = "" }.Port);
+            Assert.Equal("|0", new ProxyHost().ProtocolDisplay);
             Assert.Equal("OK", new ProxyHost().LastStatusDisplay);
         }
 
@@ -105,6 +106,12 @@ namespace Proxy.Entity.Tests
             Assert.DoesNotContain("TestSMTPSetting()", row.Group);
             row.EditPermission = null;
             Assert.StartsWith("<a name=\"SMTP\"></a>SMTP", row.Group);
+            row.EditPermission = true;
+            row.GroupName = "Bob's <b>";
+            row.Text = "Edit \"x\"";
+            Assert.StartsWith("<a name=\"Bob&#39;s &lt;b&gt;\"></a>Bob&#39;s &lt;b&gt;", row.Group);
+            Assert.Contains("LoadSettings(3, 'Bob\\u0027s \\u003cb\\u003e', 1, this)", row.Group);
+            Assert.Contains("title=\"Edit &quot;x&quot;\"", row.Group);
 
             var hostRow = new Proxy.Entity.Gateway.SettingItem { GroupName = "Status", GroupPrefix = "A", GroupId = 0, EditPermission = false, SettingType = 2 };
             Assert.Contains("id=\"disconnectRCbtn\" class=\"k-button k-state-disabled", hostRow.Group);

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Security.AccessControl;
 using Proxy.Common.Enums;
 using Proxy.Entity.Security;
@@ -79,6 +81,26 @@ namespace Proxy.Entity.Tests
             var audit = new TSUsersRights(0, 1, "x", "S", ProxyAccountType.User, false, Guid.Empty, null, PropagationType.Null, AceType.SystemAudit, null);
             Assert.Equal(string.Empty, audit.AceTypeText);
             Assert.Equal(0, new GroupRights { SpecificRights = new AccessRightCollecton() }.ComputedAccessMask);
+        }
+
+        [Fact]
+        public void HostRightsKeepTheirDenyEntriesThroughTheDataContract()
+        {
+            var security = new RemoteHostSecurity
+            {
+                MaxAccess = 7,
+                HostAdminRights = new HostAdminRightsCollection { new HostAdminRights(0x4, 3, "Bob", "S-1-9", ProxyAccountType.User, false, Guid.Empty, null, PropagationType.Null, AceType.AccessDenied, "entry-1") }
+            };
+            var serializer = new DataContractSerializer(typeof(RemoteHostSecurity));
+            using var stream = new MemoryStream();
+            serializer.WriteObject(stream, security);
+            stream.Position = 0;
+
+            var copy = (RemoteHostSecurity)serializer.ReadObject(stream);
+            Assert.Equal(7, copy.MaxAccess);
+            Assert.Equal("Deny", copy.HostAdminRights.Single().AceTypeText);
+            Assert.Equal("entry-1", copy.HostAdminRights.Single().EntryId);
+            copy.Dispose();
         }
 
         [Fact]

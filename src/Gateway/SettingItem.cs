@@ -1,6 +1,8 @@
 using System;
+using System.Web;
 
 using Proxy.Common.Enums;
+using Proxy.Common.Utils;
 using Proxy.Entity.Web;
 using Proxy.Entity.Security;
 
@@ -24,6 +26,9 @@ namespace Proxy.Entity.Gateway{
         {
             get
             {
+                string groupName = ProxyUtils.EncodeString(GroupName);
+                string groupNameScript = HttpUtility.JavaScriptStringEncode(GroupName);
+                string text = ProxyUtils.EncodeString(Text);
                 if (SettingType == 2)
                 {
                     if (EditPermission.HasValue)
@@ -32,28 +37,28 @@ namespace Proxy.Entity.Gateway{
                         {
                             if (GroupId == 0)
                             {
-                                return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + GroupName + "<div class=\"right\"><a id=\"disconnectRCbtn\" onclick =\"this.blur();DisconnectConnection(this);\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Disconnect\"><span class=\"k-icon k-i-logout p-icon\"></span></a></div>";
+                                return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + groupName + "<div class=\"right\"><a id=\"disconnectRCbtn\" onclick =\"this.blur();DisconnectConnection(this);\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Disconnect\"><span class=\"k-icon k-i-logout p-icon\"></span></a></div>";
                             }
                             else
                             {
-                                return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + GroupName + "<div class=\"right\"><a onclick=\"this.blur();LoadSettings(" + GroupId + ", '" + GroupName + "', " + SettingType + ", this);\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + Text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a></div>";
+                                return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + groupName + "<div class=\"right\"><a onclick=\"this.blur();LoadSettings(" + GroupId + ", '" + groupNameScript + "', " + SettingType + ", this);\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a></div>";
                             }
                         }
                         else
                         {
                             if (GroupId == 0)
                             {
-                                return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + GroupName + "<div class=\"right\"><a id=\"disconnectRCbtn\" class=\"k-button k-state-disabled p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Disconnect\"><span class=\"k-icon k-i-logout p-icon\"></span></a></div>";
+                                return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + groupName + "<div class=\"right\"><a id=\"disconnectRCbtn\" class=\"k-button k-state-disabled p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Disconnect\"><span class=\"k-icon k-i-logout p-icon\"></span></a></div>";
                             }
                             else
                             {
-                                return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + GroupName + "<div class=\"right\"><a onclick=\"this.blur();\" class=\"k-button k-state-disabled p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + Text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a></div>";
+                                return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + groupName + "<div class=\"right\"><a onclick=\"this.blur();\" class=\"k-button k-state-disabled p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a></div>";
                             }
                         }
                     }
                     else
                     {
-                        return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + GroupName;
+                        return "<span class=\"nodisplay\">" + GroupPrefix + "</span>" + groupName;
                     }
                 }
                 else
@@ -64,28 +69,28 @@ namespace Proxy.Entity.Gateway{
                         {
                             if (GroupId == 17)
                             {
-                                return "<a name=\"" + GroupName + "\"></a>" + GroupName + "<div class=\"right\"><a class=\"k-button p-button-icon k-button-icon\" onclick=\"this.blur();LoadSettings(" + GroupId + ", '" + GroupName + "', " + SettingType + ", this);\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + Text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a><a class=\"k-button p-button-icon k-button-icon\" onclick=\"this.blur();TestSMTPSetting();\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Test SMTP Settings\"><span class=\"k-icon k-i-email k-i-envelop k-i-letter p-icon\"></span></a><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
+                                return "<a name=\"" + groupName + "\"></a>" + groupName + "<div class=\"right\"><a class=\"k-button p-button-icon k-button-icon\" onclick=\"this.blur();LoadSettings(" + GroupId + ", '" + groupNameScript + "', " + SettingType + ", this);\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a><a class=\"k-button p-button-icon k-button-icon\" onclick=\"this.blur();TestSMTPSetting();\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Test SMTP Settings\"><span class=\"k-icon k-i-email k-i-envelop k-i-letter p-icon\"></span></a><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
                             }
                             else
                             {
-                                return "<a name=\"" + GroupName + "\"></a>" + GroupName + "<div class=\"right\"><a class=\"k-button p-button-icon k-button-icon\" onclick=\"this.blur();LoadSettings(" + GroupId + ", '" + GroupName + "', " + SettingType + ", this);\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + Text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
+                                return "<a name=\"" + groupName + "\"></a>" + groupName + "<div class=\"right\"><a class=\"k-button p-button-icon k-button-icon\" onclick=\"this.blur();LoadSettings(" + GroupId + ", '" + groupNameScript + "', " + SettingType + ", this);\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
                             }
                         }
                         else
                         {
                             if (GroupId == 17)
                             {
-                                return "<a name=\"" + GroupName + "\"></a>" + GroupName + "<div class=\"right\"><a onclick=\"this.blur();\" class=\"k-button k-state-disabled p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + Text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
+                                return "<a name=\"" + groupName + "\"></a>" + groupName + "<div class=\"right\"><a onclick=\"this.blur();\" class=\"k-button k-state-disabled p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
                             }
                             else
                             {
-                                return "<a name=\"" + GroupName + "\"></a>" + GroupName + "<div class=\"right\"><a onclick=\"this.blur();\" class=\"k-button k-state-disabled p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + Text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
+                                return "<a name=\"" + groupName + "\"></a>" + groupName + "<div class=\"right\"><a onclick=\"this.blur();\" class=\"k-button k-state-disabled p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"" + text + "\"><span class=\"k-icon k-i-edit k-i-pencil p-icon\"></span></a><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
                             }
                         }
                     }
                     else
                     {
-                        return "<a name=\"" + GroupName + "\"></a>" + GroupName + "<div class=\"right\"><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
+                        return "<a name=\"" + groupName + "\"></a>" + groupName + "<div class=\"right\"><a onclick=\"this.blur();\" href=\"#\" class=\"k-button p-button-icon k-button-icon\" role=\"button\" aria-disabled=\"false\" data-role=\"button\" title=\"Top\"><span class=\"k-icon k-i-arrow-end-up p-iconB\"></span></a></div>";
                     }
                 }
             }

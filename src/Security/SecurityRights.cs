@@ -100,6 +100,7 @@ namespace Proxy.Entity.Security
         /// <summary>
         /// AceType
         /// </summary>
+        [DataMember]
 	    public AceType AceType { get; private set; }
 
         /// <summary>

@@ -413,7 +413,7 @@ namespace Proxy.Entity.Web
 			}
 			if (this.IsAdvancedMode)
 			{
-				proxyNamedValueCollection.Add(new ProxyNamedValue("Shared secret", string.IsNullOrEmpty(this.GatewaySharedSecret) ? string.Empty : ("********" + this.GatewaySharedSecret.Substring(8))));
+				proxyNamedValueCollection.Add(new ProxyNamedValue("Shared secret", string.IsNullOrEmpty(this.GatewaySharedSecret) ? string.Empty : ("********" + this.GatewaySharedSecret.Substring(Math.Min(8, this.GatewaySharedSecret.Length)))));
 			}
 			if (this.ProxyCertError != null)
 			{

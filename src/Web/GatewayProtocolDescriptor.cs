@@ -35,8 +35,8 @@ namespace Proxy.Entity.Web
             get
             {
                 if (Port == 0 && (ActualPort == 0 || ActualPort == 2303) ||
-                    Port == 2303 || ActualPort == 2303 && ActualPort != 2303 ||
-                    Port == 443 || ActualPort == 443 && ActualPort != 443)
+                    Port == 2303 || ActualPort == 2303 && Port == 0 ||
+                    Port == 443 || ActualPort == 443 && Port == 0)
                 {
                     return Localize.LocalizeString("IDS_PORT_STANDARD", BrowserLocale);
                 }

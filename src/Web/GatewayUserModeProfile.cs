@@ -85,7 +85,7 @@ namespace Proxy.Entity.Web
                             FgPollingFrequency,
                             BgPollingFrequency,
                             BandwidthLimit == 200 ? Localize.LocalizeString("IDS_BANDWIDTH_UNLIMITED", BrowserLocale)
-                                : (BandwidthLimit / 1024).ToString() + " KB/sec"));
+                                : BandwidthLimit.ToString() + " KB/sec"));
                     }
                     else if (ImageType == ImageType.Jpg)
                     {
@@ -97,7 +97,7 @@ namespace Proxy.Entity.Web
                             FgPollingFrequency,
                             BgPollingFrequency,
                             BandwidthLimit == 200 ? Localize.LocalizeString("IDS_BANDWIDTH_UNLIMITED", BrowserLocale) 
-                                : (BandwidthLimit / 1024).ToString() + " KB/sec"));
+                                : BandwidthLimit.ToString() + " KB/sec"));
                     }
                     return Description;
                 }

@@ -60,14 +60,15 @@ namespace Proxy.Entity.Web
             {
                 if (imageQualityTransform == null)
                 {
-                    imageQualityTransform = new Dictionary<int, int>();
-                    imageQualityTransform.Add(6, 25);
-                    imageQualityTransform.Add(9, 38);
-                    imageQualityTransform.Add(12, 50);
-                    imageQualityTransform.Add(15, 63);
-                    imageQualityTransform.Add(18, 75);
-                    imageQualityTransform.Add(21, 88);
-                    imageQualityTransform.Add(24, 100);
+                    var transform = new Dictionary<int, int>();
+                    transform.Add(6, 25);
+                    transform.Add(9, 38);
+                    transform.Add(12, 50);
+                    transform.Add(15, 63);
+                    transform.Add(18, 75);
+                    transform.Add(21, 88);
+                    transform.Add(24, 100);
+                    imageQualityTransform = transform;
                 }
                 return imageQualityTransform;
             }
@@ -80,14 +81,15 @@ namespace Proxy.Entity.Web
             {
                 if (imageQualityDisplay == null)
                 {
-                    imageQualityDisplay = new Dictionary<int, int>();
-                    imageQualityDisplay.Add(25, 6);
-                    imageQualityDisplay.Add(38, 9);
-                    imageQualityDisplay.Add(50, 12);
-                    imageQualityDisplay.Add(63, 15);
-                    imageQualityDisplay.Add(75, 18);
-                    imageQualityDisplay.Add(88, 21);
-                    imageQualityDisplay.Add(100, 24);
+                    var display = new Dictionary<int, int>();
+                    display.Add(25, 6);
+                    display.Add(38, 9);
+                    display.Add(50, 12);
+                    display.Add(63, 15);
+                    display.Add(75, 18);
+                    display.Add(88, 21);
+                    display.Add(100, 24);
+                    imageQualityDisplay = display;
                 }
                 return imageQualityDisplay;
             }
@@ -1400,6 +1402,10 @@ namespace Proxy.Entity.Web
                 else if (this.RebootComputerOnDisconnect.Value)
                 {
                     return LocalizeManager.Localize.LocalizeString("IDC_REBOOT_ON_DISC", browserLocale);
+                }
+                else if (this.LogoutOnDisconnect.Value)
+                {
+                    return LocalizeManager.Localize.LocalizeString("IDC_LOGOUT_ON_DISC", browserLocale);
                 }
                 else
                 {

@@ -58,7 +58,7 @@ namespace Proxy.Entity.Web
                                 Localize.LocalizeString("IDS_IMAGETYPE_HEXTILE", BrowserLocale),
                                 ImageQualityValue.ToString() + " bpp",
                                 CaptureFrequency, FpPollingFrequency, BgPollingFrequency,
-                                BandwidthLimit == 200 ? Localize.LocalizeString("IDS_BANDWIDTH_UNLIMITED", BrowserLocale) : (BandwidthLimit / 1024).ToString() + " KB/sec");
+                                BandwidthLimit == 200 ? Localize.LocalizeString("IDS_BANDWIDTH_UNLIMITED", BrowserLocale) : BandwidthLimit.ToString() + " KB/sec");
                     }
                     else if (ImageType == ImageType.IMAGE_JPEG)
                     {
@@ -67,7 +67,7 @@ namespace Proxy.Entity.Web
                                 Localize.LocalizeString("IDS_IMAGETYPE_JPEG", BrowserLocale),
                                 ImageQualityValue.ToString() + "%",
                                 CaptureFrequency, FpPollingFrequency, BgPollingFrequency,
-                                BandwidthLimit == 200 ? Localize.LocalizeString("IDS_BANDWIDTH_UNLIMITED", BrowserLocale) : (BandwidthLimit / 1024).ToString() + " KB/sec");
+                                BandwidthLimit == 200 ? Localize.LocalizeString("IDS_BANDWIDTH_UNLIMITED", BrowserLocale) : BandwidthLimit.ToString() + " KB/sec");
                     }
                 }
                 return Description;

@@ -122,7 +122,7 @@ namespace Proxy.Entity.Web
         {
             get 
             { 
-                var protocol = this.ProtocolValue.Contains("|") ? this.ProtocolValue.Split('|')[0] : this.ProtocolValue;
+                var protocol = string.IsNullOrEmpty(this.ProtocolValue) ? string.Empty : this.ProtocolValue.Contains("|") ? this.ProtocolValue.Split('|')[0] : this.ProtocolValue;
                 
                 switch (protocol)
                 {                        

@@ -1255,7 +1255,7 @@ namespace Proxy.Entity.Web
                     return (int.Parse(Hours.Split(',')[0]) < 10 ? "0" + Hours.Split(',')[0] : Hours.Split(',')[0]) 
                             + ":" + (int.Parse(Minutes.Split(',')[0]) < 10 ? "0" + (int.Parse(Minutes.Split(',')[0])).ToString() : Minutes.Split(',')[0]);
                 }
-                else { return "00:00:"; }
+                else { return "00:00"; }
             }
         }
 

@@ -107,7 +107,7 @@ namespace Proxy.Entity.Web
 
         public bool IsGroupTypeTerminalServicesRecordings
         {
-            get { return (this.GroupType & ~GroupTypeFlagBits) == GroupType.TerminalServices; }
+            get { return (this.GroupType & ~GroupTypeFlagBits) == GroupType.TsInstalledHostRecordingsUnmanaged; }
         }
 
         public bool IsGroupTypeMyHosts

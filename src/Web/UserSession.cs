@@ -138,7 +138,7 @@ namespace Proxy.Entity.Web
         {
             get
             {
-                if (StationName.Length == 0)
+                if (string.IsNullOrEmpty(StationName))
                     return SessionKey + " @ " + StartTimeDisplay;
 
                 return StationName + " @ " + StartTimeDisplay;
