@@ -112,6 +112,13 @@ namespace Proxy.Entity.Tests
             Assert.StartsWith("<a name=\"Bob&#39;s &lt;b&gt;\"></a>Bob&#39;s &lt;b&gt;", row.Group);
             Assert.Contains("LoadSettings(3, 'Bob\\u0027s \\u003cb\\u003e', 1, this)", row.Group);
             Assert.Contains("title=\"Edit &quot;x&quot;\"", row.Group);
+            row.GroupId = 5;
+            row.GroupName = "Bob's \"East\" <wing>";
+            foreach (int settingType in new[] { 1, 2 })
+            {
+                row.SettingType = settingType;
+                Assert.Contains("onclick=\"this.blur();LoadSettings(5, 'Bob\\u0027s \\&quot;East\\&quot; \\u003cwing\\u003e', " + settingType + ", this);\"", row.Group);
+            }
 
             var hostRow = new Proxy.Entity.Gateway.SettingItem { GroupName = "Status", GroupPrefix = "A", GroupId = 0, EditPermission = false, SettingType = 2 };
             Assert.Contains("id=\"disconnectRCbtn\" class=\"k-button k-state-disabled", hostRow.Group);

@@ -27,7 +27,7 @@ namespace Proxy.Entity.Gateway{
             get
             {
                 string groupName = ProxyUtils.EncodeString(GroupName);
-                string groupNameScript = HttpUtility.JavaScriptStringEncode(GroupName);
+                string groupNameScript = ProxyUtils.EncodeString(HttpUtility.JavaScriptStringEncode(GroupName));
                 string text = ProxyUtils.EncodeString(Text);
                 if (SettingType == 2)
                 {
