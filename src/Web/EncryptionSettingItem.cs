@@ -8,13 +8,13 @@ namespace Proxy.Entity.Web
 {
     public class EncryptionSettingItem : HostSettingItemBase
     {
-        public EncryptionSettingItem(string name, HostSettingGroup group, bool value, string sC, string pC, string locale)
+        public EncryptionSettingItem(string name, HostSettingGroup group, bool value, string supportedCiphers, string preferredCiphers, string locale)
         {
             Name = name;
             Group = group;
             Value = value;
-            SupportedCiphers = sC;
-            PreferredCiphers = pC;
+            SupportedCiphers = supportedCiphers;
+            PreferredCiphers = preferredCiphers;
             BrowserLocale = locale;
         }
 

@@ -1142,14 +1142,14 @@ namespace Proxy.Entity.Web
                     _GroupName = "Diagnostics";
                     _isEditEnabled = null;
 
-                    foreach (DiagnoticsItem m_item in this.HostDiagnoticsItem.Value)
+                    foreach (DiagnoticsItem item in this.HostDiagnoticsItem.Value)
                     {
                         _configItems.Add(new SettingItem
                         {
-                            Description = m_item.Key,
+                            Description = item.Key,
                             Text = _EditText,
                             EditPermission = _isEditEnabled,
-                            SettingValue = m_item.Value + ", " + ProxyUtils.ToDateTimeString(m_item.Timestamp, this.DateTimeFormat),
+                            SettingValue = item.Value + ", " + ProxyUtils.ToDateTimeString(item.Timestamp, this.DateTimeFormat),
                             GroupId = (int)HostSettingGroup.Diagnotics,
                             GroupName = _GroupName,
                             GroupPrefix = _GroupIdStr,
